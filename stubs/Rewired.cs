@@ -1,0 +1,37 @@
+// Stand-in for the Rewired input system, which can't be had here: only the members this
+// project calls, and lastActiveController for the engine's part to report the controller used.
+using System;
+using System.Collections.Generic;
+
+namespace Rewired
+{
+    public enum ControllerType { Keyboard, Mouse, Joystick }
+
+    public class Controller
+    {
+        public ControllerType type;
+        public Guid hardwareTypeGuid;
+    }
+
+    public class PlayerControllers
+    {
+        public Controller lastActiveController;
+        public Controller GetLastActiveController() => lastActiveController;
+    }
+
+    public class Player
+    {
+        public PlayerControllers controllers = new PlayerControllers();
+    }
+
+    public class Players
+    {
+        Dictionary<int, Player> all = new Dictionary<int, Player>();
+        public Player GetPlayer(int id) => all.TryGetValue(id, out Player player) ? player : all[id] = new Player();
+    }
+
+    public static class ReInput
+    {
+        public static Players players = new Players();
+    }
+}
