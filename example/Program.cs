@@ -42,7 +42,7 @@ for (string line; (line = Console.ReadLine()) != null; Frame())
     var type = line == "keyboard" ? Keyboard : line == "mouse" ? Mouse : Joystick;
     if (Guid.TryParse(line, out Guid guid) || type != Joystick)
     {
-        // The keyboard keeps the empty GUID, the mouse 00000001-0000-...
+        // The keyboard keeps the empty GUID, the mouse GUID 1.
         ReInput.players.GetPlayer(0).controllers.lastActiveController = new Controller { type = type, hardwareTypeGuid = type == Mouse ? new Guid(1, 0, 0, new byte[8]) : guid };
     }
     else

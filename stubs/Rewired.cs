@@ -1,5 +1,5 @@
-// Stand-in for the Rewired input system, which can't be had here: only the members this
-// project calls, and lastActiveController for the engine's part to report the controller used.
+// Stand-in for the Rewired input system, which can't be had here: only the members this project
+// calls; the engine's part sets lastActiveController.
 using System;
 using System.Collections.Generic;
 
@@ -21,17 +21,17 @@ namespace Rewired
 
     public class Player
     {
-        public PlayerControllers controllers = new PlayerControllers();
+        public PlayerControllers controllers = new();
     }
 
     public class Players
     {
-        Dictionary<int, Player> all = new Dictionary<int, Player>();
+        Dictionary<int, Player> all = [];
         public Player GetPlayer(int id) => all.TryGetValue(id, out Player player) ? player : all[id] = new Player();
     }
 
     public static class ReInput
     {
-        public static Players players = new Players();
+        public static Players players = new();
     }
 }

@@ -19,12 +19,8 @@ namespace UnityEngine
     {
         public float x, y, z;
 
-        public Vector3(float x, float y, float z = 0)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-        }
+        public Vector3(float x, float y, float z = 0) => (this.x, this.y, this.z) = (x, y, z);
+        public override string ToString() => $"({x}, {y}, {z})";
     }
 
     public class Transform
@@ -51,9 +47,9 @@ namespace UnityEngine
     public class GameObject
     {
         public string name;
-        public Transform transform = new Transform();
+        public Transform transform = new();
         public bool activeSelf = true;
-        List<Component> components = new List<Component>();
+        List<Component> components = [];
 
         public GameObject(string name) => this.name = name;
         public void SetActive(bool value) => activeSelf = value;
