@@ -27,7 +27,7 @@ public class UIArrayButtons : MonoBehaviour
     {
         for (int i = 0; i < uISprite.Length; i++)
         {
-            Image image = uISprite[i].GetComponent<Image>();
+            uISprite[i].GetComponent<Image>();
         }
     }
 
